@@ -19,7 +19,7 @@ public class SphereController : MonoBehaviour {
 	
 	void GameOver() {
 		if (game.IsSoundEnabled()) { game.GetComponents<AudioSource> () [0].Play (); }
-		GameObject ParticleEffect = Instantiate (psDestroy, transform.position, Quaternion.identity) as GameObject;
+		GameObject ParticleEffect = Instantiate (psDestroy, transform.position, Quaternion.identity);
 		ParticleEffect.transform.localScale = new Vector3 (0.2f, 0.2f, 0.2f);
 		ParticleEffect.GetComponent<ParticleSystem> ().startColor = GetComponent<MeshRenderer>().material.color;
 		// Passing 0 teeth to NewTeeth runs before PreGameOver, with this object destroyed
@@ -49,7 +49,7 @@ public class SphereController : MonoBehaviour {
 		}
 		if (other.gameObject.tag == "coin") {
 			if (game.IsSoundEnabled()) { GetComponents<AudioSource> () [1].Play (); }
-			GameObject ParticleEffect = Instantiate (coinDestroy, other.transform.position, Quaternion.identity) as GameObject;
+			GameObject ParticleEffect = Instantiate (coinDestroy, other.transform.position, Quaternion.identity);
 			ParticleEffect.GetComponent<ParticleSystem> ().startColor = other.GetComponentInChildren<MeshRenderer>().material.color;
 			ParticleEffect.transform.localScale = new Vector3 (0.5f, 0.5f, 0.5f);
 			Destroy (ParticleEffect, 2.0f);
