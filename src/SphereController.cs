@@ -12,9 +12,9 @@ public class SphereController : MonoBehaviour {
 		// Only x and y are kept, so the result is renormalized; launch speed is always 1.5 in a
 		// random planar direction.
 		Vector3 randomDirection = Random.onUnitSphere;
-		Vector2 a = new Vector2 (randomDirection.x, randomDirection.y);
-		a.Normalize ();
-		GetComponent<Rigidbody2D> ().velocity = 1.5f * a;
+		Vector2 direction = new Vector2 (randomDirection.x, randomDirection.y);
+		direction.Normalize ();
+		GetComponent<Rigidbody2D> ().velocity = 1.5f * direction;
 	}
 	
 	void GameOver() {
